@@ -33,6 +33,7 @@ public static class Program {
 			Add<teachereye> ().gameObject.AddComponent<Collider> ().isTrigger = true;
 			Head ();
 			Add<eraser> ();
+			Add<answer> ();
 		};
 		Engine.scenes["gameover"] = () => Add<gameover> ();
 		Engine.scenes["timeup"] = () => Add<timeup> ();

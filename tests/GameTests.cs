@@ -173,4 +173,18 @@ public class GameTests {
 		Play ("key Q", "key E", "key Return", "key Return", "key Return", "wait 0.1");
 		Assert.Equal ("title", Engine.scene);
 	}
+
+	[Fact]
+	public void PeriodEndsAfter150SecondsAndScoresTheAnswers () {
+		title.subject = 0;
+		Load ("start");
+		Load ("mein");
+		Play ("select answer1 " + start.Answer1, "select answer2 " + start.Answer2, "select answer3 " + start.Answer3, "select answer4 " + start.Answer4, "select answer5 " + (start.Answer5 % 4 + 1));
+		Play ("wait 149.5");
+		Assert.Equal ("mein", Engine.scene);
+		Assert.Equal (6, Script<write> ().answering);
+		Play ("wait 1");
+		Assert.Equal ("timeup", Engine.scene);
+		Assert.Equal (4, title.score1);
+	}
 }
