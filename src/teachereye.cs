@@ -10,7 +10,7 @@ public class teachereye : MonoBehaviour {
 	public float tim;
 	public float a;
 	public Light lightn;
-	public int ok;
+	public float ok;
 	public UnityEngine.UI.Slider slider;
 	public float b;
 
@@ -31,9 +31,7 @@ public class teachereye : MonoBehaviour {
 			ok = 2;
 			b = 0.5f;
 		} else if (title.subject == 5) {
-			// Casting 1.5 truncates to 1, so subject 5 ends after one second while b = 0.66 shows
-			// the slider at about two thirds.
-			ok = (int)o;
+			ok = o;
 			b = 0.66f;
 		}
 		slider.enabled = false;

@@ -187,4 +187,14 @@ public class GameTests {
 		Assert.Equal ("timeup", Engine.scene);
 		Assert.Equal (4, title.score1);
 	}
+
+	[Fact]
+	public void Period5CatchesAfterOneAndAHalfSeconds () {
+		title.subject = 5;
+		Load ("mein");
+		Play ("key Q", "wait 1.2");
+		Assert.Equal ("mein", Engine.scene);
+		Play ("wait 0.4");
+		Assert.Equal ("gameover", Engine.scene);
+	}
 }
