@@ -35,8 +35,8 @@ namespace UnityEngine {
 					Call (b, "Update");
 			}
 			Collider[] colliders = objects.ToArray ().SelectMany (o => o.GetComponents<Collider> ()).ToArray ();
-			foreach (Collider t in colliders.Where (c => c.isTrigger)) {
-				foreach (Collider c in colliders.Where (c => !c.isTrigger)) {
+			foreach (Collider t in colliders.Where (x => x.isTrigger)) {
+				foreach (Collider c in colliders.Where (x => !x.isTrigger)) {
 					foreach (MonoBehaviour b in t.gameObject.GetComponents<MonoBehaviour> ())
 						Call (b, "OnTriggerStay", c);
 				}
