@@ -82,14 +82,14 @@ public static class Program {
 		} else if (w[0] == "key") {
 			Engine.Tap (System.Enum.Parse<KeyCode> (w[1]));
 		} else if (w[0] == "click") {
-			MonoBehaviour s = Engine.Scripts ().FirstOrDefault (b => b.GetType ().GetMethod (w[1]) != null);
+			MonoBehaviour s = Engine.Components<MonoBehaviour> ().FirstOrDefault (b => b.GetType ().GetMethod (w[1]) != null);
 			if (s == null)
 				System.Console.Error.WriteLine ("no button " + w[1]);
 			else
 				s.GetType ().GetMethod (w[1]).Invoke (s, null);
 			Engine.Frame ();
 		} else if (w[0] == "select") {
-			MonoBehaviour s = Engine.Scripts ().FirstOrDefault (b => b.GetType ().GetField (w[1]) != null);
+			MonoBehaviour s = Engine.Components<MonoBehaviour> ().FirstOrDefault (b => b.GetType ().GetField (w[1]) != null);
 			if (s == null)
 				System.Console.Error.WriteLine ("no dropdown " + w[1]);
 			else

@@ -13,7 +13,7 @@ public class GameTests {
 	}
 
 	static T Script<T> () where T : MonoBehaviour {
-		return Engine.Scripts ().OfType<T> ().First ();
+		return Engine.Components<T> ().First ();
 	}
 
 	static void Play (params string[] lines) {

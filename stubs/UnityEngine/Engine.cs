@@ -30,11 +30,11 @@ namespace UnityEngine {
 		// One frame: Start where it has not run, Update, OnTriggerStay, then a pending scene load.
 		public static void Frame () {
 			Begin ();
-			foreach (MonoBehaviour b in Scripts ()) {
+			foreach (MonoBehaviour b in Components<MonoBehaviour> ()) {
 				if (b.enabled)
 					Call (b, "Update");
 			}
-			Collider[] colliders = objects.ToArray ().SelectMany (o => o.GetComponents<Collider> ()).ToArray ();
+			Collider[] colliders = Components<Collider> ();
 			foreach (Collider t in colliders.Where (x => x.isTrigger)) {
 				foreach (Collider c in colliders.Where (x => !x.isTrigger)) {
 					foreach (MonoBehaviour b in t.gameObject.GetComponents<MonoBehaviour> ())
@@ -58,12 +58,12 @@ namespace UnityEngine {
 			Input.up = null;
 		}
 
-		public static MonoBehaviour[] Scripts () {
-			return objects.ToArray ().SelectMany (o => o.GetComponents<MonoBehaviour> ()).ToArray ();
+		public static T[] Components<T> () where T : Component {
+			return objects.ToArray ().SelectMany (o => o.GetComponents<T> ()).ToArray ();
 		}
 
 		static void Begin () {
-			foreach (MonoBehaviour b in Scripts ()) {
+			foreach (MonoBehaviour b in Components<MonoBehaviour> ()) {
 				if (!b.started) {
 					b.started = true;
 					Call (b, "Start");
