@@ -11,16 +11,14 @@ public class gameover : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// After 3 seconds the object slides down and spins each frame.
+		// After 3 seconds the object slides down and spins half a turn.
 		time += Time.deltaTime;
 		if(time>3){
 			if(test.transform.position.z > -3)
 			test.transform.Translate(0, -0.1f, 0);
 		}
 		if(time>3){
-			// rotation.y is a quaternion component between -1 and 1, so this test always passes
-			// and the spin never stops.
-			if(test.transform.rotation.y < 180)
+			if(test.transform.eulerAngles.z < 180)
 			test.transform.Rotate(0, 0, 20);
 		}
 

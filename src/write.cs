@@ -210,24 +210,24 @@ public class write : MonoBehaviour {
 				if(pbb >= Random.Range(1,11)){
 					int Ansi5 = start.Answer5;
 					if(Ansi5 == 1){
-						Instantiate(wordA, place5.position, place1.rotation);
+						Instantiate(wordA, place5.position, place5.rotation);
 					}else if(Ansi5 == 2){
-						Instantiate(wordB, place5.position, place1.rotation);
+						Instantiate(wordB, place5.position, place5.rotation);
 					}else if(Ansi5 == 3){
-						Instantiate(wordC, place5.position, place1.rotation);
+						Instantiate(wordC, place5.position, place5.rotation);
 					}else if(Ansi5 == 4){
-						Instantiate(wordD, place5.position, place1.rotation);
+						Instantiate(wordD, place5.position, place5.rotation);
 					}
 				}else {
 					int AnsRa5 = Random.Range(1, 6);
 					if(AnsRa5 == 1){
-						Instantiate (wordA, place5.position, place1.rotation);
+						Instantiate (wordA, place5.position, place5.rotation);
 					}else if(AnsRa5 == 2){
-						Instantiate (wordB, place5.position, place1.rotation);
+						Instantiate (wordB, place5.position, place5.rotation);
 					}else if(AnsRa5 == 3){
-						Instantiate (wordC, place5.position, place1.rotation);
+						Instantiate (wordC, place5.position, place5.rotation);
 					}else if(AnsRa5 == 4){
-						Instantiate (wordD, place5.position, place1.rotation);
+						Instantiate (wordD, place5.position, place5.rotation);
 					}else if(AnsRa5 == 5){
 					}
 				}

@@ -139,6 +139,12 @@ public class GameTests {
 		Assert.Equal ("mein", Engine.scene);
 		Play ("wait 0.2");
 		Assert.Equal ("gameover", Engine.scene);
+		Play ("wait 4");
+		Transform test = Script<gameover> ().test.transform;
+		Quaternion stopped = test.rotation;
+		Play ("wait 1");
+		Assert.Equal (stopped, test.rotation);
+		Assert.InRange (test.eulerAngles.z, 180, 200);
 	}
 
 	[Fact]
@@ -179,10 +185,14 @@ public class GameTests {
 		title.subject = 0;
 		Load ("start");
 		Load ("mein");
+		write w = Script<write> ();
+		w.pbb = 10;
+		w.place5.rotation = Quaternion.Euler (0, 0, 10);
 		Play ("select answer1 " + start.Answer1, "select answer2 " + start.Answer2, "select answer3 " + start.Answer3, "select answer4 " + start.Answer4, "select answer5 " + (start.Answer5 % 4 + 1));
 		Play ("wait 149.5");
 		Assert.Equal ("mein", Engine.scene);
-		Assert.Equal (6, Script<write> ().answering);
+		Assert.Equal (6, w.answering);
+		Assert.Equal (w.place5.rotation, Engine.objects.Last (o => o.name.EndsWith ("(Clone)")).transform.rotation);
 		Play ("wait 1");
 		Assert.Equal ("timeup", Engine.scene);
 		Assert.Equal (4, title.score1);

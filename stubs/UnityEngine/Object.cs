@@ -58,6 +58,18 @@ namespace UnityEngine {
 	public class Transform : Component {
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
+		// Degrees from 0 to 360 in the order of Quaternion.Euler.
+		public Vector3 eulerAngles {
+			get {
+				Quaternion q = rotation;
+				return new Vector3 (Degrees (Math.Asin (Math.Clamp (2 * (q.w * q.x - q.y * q.z), -1, 1))),
+					Degrees (Math.Atan2 (2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y))),
+					Degrees (Math.Atan2 (2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z))));
+			}
+		}
+		static float Degrees (double radians) {
+			return (float)((radians * 180 / Math.PI + 360) % 360);
+		}
 
 		public void Translate (float x, float y, float z) {
 			position = position + rotation * new Vector3 (x, y, z);
