@@ -27,11 +27,10 @@ public class gameover : MonoBehaviour {
 		Application.LoadLevel ("title");
 	}
 	public void OnClickButton1(){
-		bool a = true;
 		if (title.subject != 5) {
 			// Continues to the next period unless this is the last subject or a trial run that has
 			// just finished subject 2.
-			if(title.otameshi == a && title.subject != 2 || title.otameshi == false){
+			if(title.otameshi && title.subject != 2 || title.otameshi == false){
 				Application.LoadLevel("start");
 				eraser.era = 0;
 				return;

@@ -42,11 +42,10 @@ public class start : MonoBehaviour {
 	}
 
 	void Update () {
-		bool a = true;
 		time += Time.deltaTime;
 		// Leaves after 10.5 seconds or when the button is pressed; every subject loads the same
 		// game scene.
-		if (time >= 10.5f || button == a) {
+		if (time >= 10.5f || button) {
 			int b = title.subject;
 			if (b == 1) {
 				Application.LoadLevel ("mein");

@@ -28,10 +28,9 @@ public class timeup : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool a = true;
 		time += Time.deltaTime;
 		// Same 10.5 s timeout or button skip as the start screen.
-		if (time >= 10.5f || but == a) {
+		if (time >= 10.5f || but) {
 			if (title.subject == 5) {
 				// The last period always goes to a score screen chosen by the 15-point threshold.
 				if (title.score1 + title.score2 + title.score3 + title.score4 + title.score5 > 15) 
@@ -41,7 +40,7 @@ public class timeup : MonoBehaviour {
 			}else if (title.otameshi) {
 				// A trial run ends after subject 2; the otameshi == false test cannot hold inside
 				// this branch.
-				if(title.otameshi == a && title.subject == 2 || title.otameshi == false){
+				if(title.otameshi && title.subject == 2 || title.otameshi == false){
 					if (title.score1 + title.score2 + title.score3 + title.score4 + title.score5 > 15) {
 						Application.LoadLevel ("scoreshow");
 					} else {

@@ -12,9 +12,8 @@ public class tutolialstart : MonoBehaviour {
 		text.text = "チュートリアル\n試験開始";
 	}
 	void Update () {
-		bool a = true;
 		time += Time.deltaTime;
-		if(time >= 10.5f || button == a){
+		if(time >= 10.5f || button){
 			Application.LoadLevel("tutolial");
 		}
 	}

@@ -55,10 +55,9 @@ public class write : MonoBehaviour {
 			
 	}
 	void Update () {
-		bool a = true;
 		// && binds tighter than ||, so a expired nobi stretches alone, while an eraser state of 2
 		// or 3 only triggers it when tonari is set.
-		if(nobi < 0 || (eraser.d == 2 || eraser.d == 3) && tonari == a){
+		if(nobi < 0 || (eraser.d == 2 || eraser.d == 3) && tonari){
 			anim.SetFloat ("sst", 2);
 			nobit -= Time.deltaTime;
 		}else {
@@ -67,7 +66,7 @@ public class write : MonoBehaviour {
 		if(nobit < 0){
 			// The stretch ends only when the eraser state no longer holds it or this object is not
 			// tonari; otherwise nobit keeps going negative.
-			if(eraser.d != 2 && eraser.d != 3  && tonari == a || tonari == false){
+			if(eraser.d != 2 && eraser.d != 3  && tonari || tonari == false){
 				nobi = Random.Range(20, 40);
 				nobit = 4;
 				anim.SetFloat("sst", 0);
@@ -76,7 +75,7 @@ public class write : MonoBehaviour {
 		// time is the 3 s writing animation; once it runs out the idle animation returns unless a
 		// stretch is in progress.
 		if(time <= 0 && nobi > 0){
-			if(eraser.d != 2 && eraser.d != 3 && tonari == a || tonari== false)
+			if(eraser.d != 2 && eraser.d != 3 && tonari || tonari== false)
 			anim.SetFloat ("sst", 0);
 		}
 
