@@ -15,7 +15,6 @@ public class teachereye : MonoBehaviour {
 	public float b;
 
 	void Start () {
-		float o = 1.5f;
 		// ok is the seconds of exposure that end the round and b scales timer so the slider reads
 		// roughly 1 at that point, e.g. subject 2: 5 s * 0.2 = 1.
 		if (title.subject == 1) {
@@ -31,7 +30,7 @@ public class teachereye : MonoBehaviour {
 			ok = 2;
 			b = 0.5f;
 		} else if (title.subject == 5) {
-			ok = o;
+			ok = 1.5f;
 			b = 0.66f;
 		}
 		slider.enabled = false;
